@@ -1,0 +1,40 @@
+using Brimerel.Xcalibur.Common.Models.Experiment.Capabilities;
+using ThermoFisher.CommonCore.Data.Interfaces;
+
+namespace Brimerel.Xcalibur.Common.Models.Extensions
+{
+    public static class SampleInformationExtensions
+    {
+        public static void SetExtensionInfo(
+            this ISampleInformation sampleInfo,
+            SampleExtensionInfo sampleExtInfo)
+        {
+            if (sampleInfo == null || sampleExtInfo == null)
+                return;
+
+            // Slot 19 holds the extension JSON; shorter arrays are left untouched rather than
+            // resized.
+            if (sampleInfo.UserText.Length <= 19)
+                return;
+
+            // Overwrites whatever text the user had in slot 19.
+            sampleInfo.UserText[19] = JsonTypeNameSerializer.Serialize(sampleExtInfo);
+        }
+
+        public static SampleExtensionInfo GetExtensionInfo(
+            this ISampleInformation sampleInfo)
+        {
+            if (sampleInfo == null)
+                return null;
+
+            // Returns null, not an exception, when the array is too short or slot 19 is blank.
+            if (sampleInfo.UserText.Length <= 19)
+                return null;
+
+            var extensionInfoJson = sampleInfo.UserText[19];
+            return string.IsNullOrWhiteSpace(extensionInfoJson)
+                ? null
+                : JsonTypeNameSerializer.Deserialize<SampleExtensionInfo>(extensionInfoJson);
+        }
+    }
+}
