@@ -96,8 +96,8 @@ namespace Brimerel.Xcalibur.Common.Models.Extensions
         {
             // Every data type stored in sample extension info must be listed here, or adding it
             // throws.
-            if (data is GhInjectionData) return CapabilityTypes.GhInfoCapability;
-            if (data is ReInjectData) return CapabilityTypes.ReinjectCapability;
+            if (data is GhInjectionData) return CapabilityTypes.GhInfo;
+            if (data is ReInjectData) return CapabilityTypes.ReInject;
             throw new Exception($"Unknown capability type");
         }
 
@@ -107,16 +107,16 @@ namespace Brimerel.Xcalibur.Common.Models.Extensions
         /// </summary>
         public static CapabilityTypes GetCapabilityTypeByCapability<T>() where T : BaseCapability
         {
-            if (typeof(T) == typeof(ExtraColumnsCapability)) return CapabilityTypes.ExtraColumnsCapability;
-            if (typeof(T) == typeof(GhInfoCapability)) return CapabilityTypes.GhInfoCapability;
-            if (typeof(T) == typeof(ReInjectCapability)) return CapabilityTypes.ReinjectCapability;
+            if (typeof(T) == typeof(ExtraColumnsCapability)) return CapabilityTypes.ExtraColumns;
+            if (typeof(T) == typeof(GhInfoCapability)) return CapabilityTypes.GhInfo;
+            if (typeof(T) == typeof(ReInjectCapability)) return CapabilityTypes.ReInject;
             throw new Exception($"Unknown capability type");
         }
 
         public static CapabilityTypes GetCapabilityTypeByData<T>() where T : BaseCapabilityData
         {
-            if (typeof(T) == typeof(GhInjectionData)) return CapabilityTypes.GhInfoCapability;
-            if (typeof(T) == typeof(ReInjectData)) return CapabilityTypes.ReinjectCapability;
+            if (typeof(T) == typeof(GhInjectionData)) return CapabilityTypes.GhInfo;
+            if (typeof(T) == typeof(ReInjectData)) return CapabilityTypes.ReInject;
             throw new Exception($"Unknown capability type");
         }
 
@@ -124,11 +124,11 @@ namespace Brimerel.Xcalibur.Common.Models.Extensions
         {
             switch (capabilityType)
             {
-                case CapabilityTypes.ExtraColumnsCapability:
+                case CapabilityTypes.ExtraColumns:
                     return new ExtraColumnsCapability();
-                case CapabilityTypes.GhInfoCapability:
+                case CapabilityTypes.GhInfo:
                     return new GhInfoCapability();
-                case CapabilityTypes.ReinjectCapability:
+                case CapabilityTypes.ReInject:
                     return new ReInjectCapability();
                 // Unknown types give null rather than throwing, so callers building defaults must
                 // tolerate null values.
@@ -141,9 +141,9 @@ namespace Brimerel.Xcalibur.Common.Models.Extensions
         {
             switch (capabilityType)
             {
-                case CapabilityTypes.GhInfoCapability:
+                case CapabilityTypes.GhInfo:
                     return new GhInjectionData();
-                case CapabilityTypes.ReinjectCapability:
+                case CapabilityTypes.ReInject:
                     return new ReInjectData();
             }
             return null;

@@ -8,7 +8,6 @@ using System.Net.Http;
 using System.Threading;
 using System.Threading.Tasks;
 using Brimerel.Xcalibur.Common.Models;
-using Brimerel.Xcalibur.Common.Models.Client;
 using Brimerel.Xcalibur.Common.Models.DeviceSystem.Constants;
 using Brimerel.Xcalibur.Common.Models.DeviceSystem.Models;
 using Brimerel.Xcalibur.Common.Models.Exceptions;
@@ -20,7 +19,6 @@ using Brimerel.Xcalibur.Common.Models.GhMethodDownload.Model;
 using Brimerel.Xcalibur.Common.Models.Queue;
 using Brimerel.Xcalibur.Common.Models.SequenceData.Models;
 using Brimerel.Xcalibur.Service.Contracts.Common.Client;
-using Brimerel.Xcalibur.Service.Utilities.Net.Client;
 
 namespace Brimerel.Xcalibur.Service.ClientApiCore
 {

@@ -1,11 +1,7 @@
 using System.Collections.Generic;
 
 using Brimerel.Xcalibur.Common.Models.Experiment.Capabilities;
-using Brimerel.Xcalibur.Common.Models.Experiment.Stages;
-using Brimerel.Xcalibur.Common.Models.Lc;
-using Brimerel.Xcalibur.Common.Models.Scan;
 
-using ThermoFisher.CommonCore.Data;
 using ThermoFisher.CommonCore.Data.Business;
 
 namespace Brimerel.Xcalibur.Common.Models.Experiment

@@ -1,5 +1,4 @@
 using System.Collections.Concurrent;
-using Brimerel.Xcalibur.Common.Models.Instruments;
 using Brimerel.Xcalibur.Common.Models.Queue;
 
 namespace Brimerel.Xcalibur.Common.Models.Global
