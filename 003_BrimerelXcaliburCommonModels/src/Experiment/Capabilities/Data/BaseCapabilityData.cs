@@ -120,12 +120,12 @@ namespace Brimerel.Xcalibur.Common.Models.Experiment.Capabilities.Data
         {
             var key = $"{ClassName}_{propertyName}";
             var property = PropertyDictionary.Keys.Contains(key) ? PropertyDictionary[key] : null;
-            // A missing property is cached as null too, but since null reads as a miss, the lookup
-            // repeats and Add throws on the duplicate key.
+            // A missing property is cached as null too; null reads as a miss, so the lookup
+            // repeats and overwrites that entry.
             if (property == null)
             {
                 property = ClassType.GetProperty(propertyName);
-                PropertyDictionary.Add(key, property);
+                PropertyDictionary[key] = property;
             }
 
             return property;
