@@ -89,5 +89,17 @@ namespace Brimerel.Xcalibur.Service.ClientApiCore
                 Error?.Invoke(this, e);
             }
         }
+
+        /// <summary>
+        /// Closes the hub connection, so no handler is called after Dispose.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                _hubConnection?.DisposeAsync().GetAwaiter().GetResult();
+            }
+            base.Dispose(disposing);
+        }
     }
 }

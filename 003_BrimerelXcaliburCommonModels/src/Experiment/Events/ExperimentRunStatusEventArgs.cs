@@ -14,14 +14,14 @@ namespace Brimerel.Xcalibur.Common.Models.Experiment.Events
         /// Initializes a new instance of the <see cref="ExperimentRunStatusEventArgs"/> class.
         /// </summary>
         /// <param name="jobId">Job Id for the experiment</param>
-        /// <param name="status">New status of the experment</param>
+        /// <param name="runStatus">New status of the experment</param>
         /// <param name="canStop">Current ability to stop the experiment</param>
         /// <param name="canResume">Current ability to resume the experiment</param>
         /// <param name="canPause">Current ability to pause the experiment</param>
-        public ExperimentRunStatusEventArgs(string jobId, WorkflowRunStatus status, bool canStop, bool canResume, bool canPause)
+        public ExperimentRunStatusEventArgs(string jobId, WorkflowRunStatus runStatus, bool canStop, bool canResume, bool canPause)
             : base(jobId)
         {
-            this.RunStatus = status;
+            this.RunStatus = runStatus;
             this.CanStop = canStop;
             this.CanResume = canResume;
             this.CanPause = canPause;

@@ -16,13 +16,13 @@ namespace Brimerel.Xcalibur.Common.Models.Experiment.Events
         /// <param name="jobId">Job Id for the injection.</param>
         /// <param name="injectionId">Injection Id for the injection.</param>
         /// <param name="index">Injection index.</param>
-        /// <param name="data">Injection runtime data.</param>
-        public InjectionEndEventArgs(string jobId, Guid injectionId, int index, IDictionary<string, object> data)
+        /// <param name="injectionRuntimeData">Injection runtime data.</param>
+        public InjectionEndEventArgs(string jobId, Guid injectionId, int index, IDictionary<string, object> injectionRuntimeData)
             : base(jobId, injectionId, index)
         {
             // The dictionary reference is stored, not copied. Later changes by the caller show
             // through this property.
-            this.InjectionRuntimeData = data;
+            this.InjectionRuntimeData = injectionRuntimeData;
         }
 
         /// <summary>

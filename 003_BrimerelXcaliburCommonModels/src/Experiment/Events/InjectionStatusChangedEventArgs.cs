@@ -18,13 +18,13 @@ namespace Brimerel.Xcalibur.Common.Models.Experiment.Events
         /// <param name="injectionId">Injection Id for the injection.</param>
         /// <param name="index">Injection index.</param>
         /// <param name="status">The new status of the injection.</param>
-        /// <param name="data">Injection runtime data.</param>
-        public InjectionStatusChangedEventArgs(string jobId, Guid injectionId, int index, InjectionStatus status, IDictionary<string, object> data)
+        /// <param name="injectionRuntimeData">Injection runtime data.</param>
+        public InjectionStatusChangedEventArgs(string jobId, Guid injectionId, int index, InjectionStatus status, IDictionary<string, object> injectionRuntimeData)
             : base(jobId, injectionId, index)
         {
             // The runtime data dictionary is stored by reference, not copied.
             this.Status = status;
-            this.InjectionRuntimeData = data;
+            this.InjectionRuntimeData = injectionRuntimeData;
         }
 
         /// <summary>
