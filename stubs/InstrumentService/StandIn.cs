@@ -49,6 +49,12 @@ namespace InstrumentService
             MapSystem(app, state);
             MapMethodDownload(app, state);
 
+            // Writes the posted text, as it is, as one message to the card-tray pipe's client.
+            var trayPipe = new TrayPipe();
+            _ = trayPipe.Serve(app.Lifetime.ApplicationStopping);
+            app.MapPost("/standin/ghcard/tray", async (HttpRequest request) =>
+                trayPipe.Write(await ReadBody(request)) ? Results.Ok() : Results.Conflict());
+
             // Sends the posted JSON, as it is, as the named hub message to every client.
             app.MapPost("/standin/notify/{method}", async (string method, HttpRequest request) =>
             {
