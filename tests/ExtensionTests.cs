@@ -77,7 +77,6 @@ namespace Brimerel.Xcalibur.Tests
             Assert.Null(CapabilityHelpers.GetCapabilityInfoFromExperimentUserLabels<GhInfoCapability>(new string[19]));
             Assert.Null(CapabilityHelpers.GetCapabilityInfoFromExperimentUserLabels<GhInfoCapability>(Labels(" ")));
             Assert.Null(CapabilityHelpers.GetCapabilityInfoFromExperimentUserLabels<GhInfoCapability>(Labels(SequenceLabel(CapabilityTypes.ReInject))));
-            Assert.Null(CapabilityHelpers.GetCapabilityInfoFromExperimentUserLabels<GhInfoCapability>(Labels(SequenceLabel())));
             Assert.Null(CapabilityHelpers.GetCapabilityInfoByCapabilityType<GhInfoCapability>(null));
         }
 

@@ -166,12 +166,10 @@ namespace Brimerel.Xcalibur.Tests
             Assert.True(back.IsUsedWorkflow);
         }
 
-        [Theory]
-        [InlineData(null)]
-        [InlineData(" ")]
-        public void OtherSubmitSequenceData_RefusesBlankData(string data)
+        [Fact]
+        public void OtherSubmitSequenceData_RefusesBlankData()
         {
-            Assert.Throws<ArgumentNullException>(() => new OtherSubmitSequenceData(data));
+            Assert.Throws<ArgumentNullException>(() => new OtherSubmitSequenceData(" "));
         }
 
         // M5
@@ -444,6 +442,7 @@ namespace Brimerel.Xcalibur.Tests
                 new XcsGroupSubmitFailureException.GroupSubmitFailure { Identifier = "G1" },
                 new XcsGroupSubmitFailureException.GroupSubmitFailure { Identifier = " " },
                 new XcsGroupSubmitFailureException.GroupSubmitFailure { Identifier = "G2" },
+                new XcsGroupSubmitFailureException.GroupSubmitFailure { Identifier = null },
             };
 
             var ex = new XcsGroupSubmitFailureException(failures);

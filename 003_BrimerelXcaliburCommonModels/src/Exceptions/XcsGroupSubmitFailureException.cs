@@ -39,13 +39,13 @@ namespace Brimerel.Xcalibur.Common.Models.Exceptions
                     continue;
                 }
 
-                message.Append(listFailures[i].Identifier ?? "");
-
-                // not last iteration
-                if (i != listFailures.Count - 1)
+                // not the first identifier written
+                if (message.Length > 0)
                 {
                     message.Append(", ");
                 }
+
+                message.Append(listFailures[i].Identifier ?? "");
             }
             return message.ToString();
         }
