@@ -1,6 +1,5 @@
 using System.Collections.Concurrent;
 using System.IO;
-using System.Net.Http;
 using System.Runtime.Serialization.Json;
 using System.Text;
 using System.Threading.Tasks;
@@ -15,7 +14,6 @@ namespace Brimerel.Xcalibur.Tests
     [Collection("StandIn")]
     public sealed class NamedPipeClientTests : System.IDisposable
     {
-        private static readonly HttpClient Http = new HttpClient();
         private readonly StandInProcess _standIn = StandInProcess.StartAsync().GetAwaiter().GetResult();
 
         public void Dispose() => _standIn.Dispose();
@@ -30,23 +28,6 @@ namespace Brimerel.Xcalibur.Tests
             }
         }
 
-        /// <summary>Has the stand-in write the message to the pipe; false when no client is connected.</summary>
-        private async Task<bool> Write(string message) =>
-            (await Http.PostAsync(_standIn.Address + "/standin/ghcard/tray", new StringContent(message))).IsSuccessStatusCode;
-
-        private static async Task Until(System.Func<Task<bool>> step)
-        {
-            for (var attempt = 0; attempt < 100; attempt++)
-            {
-                if (await step())
-                {
-                    return;
-                }
-                await Task.Delay(100);
-            }
-            Assert.Fail("timed out");
-        }
-
         [Fact]
         public async Task TrayMessages_RaiseEvents_BadOnesAreSkipped_AndDisposeStops()
         {
@@ -55,11 +36,11 @@ namespace Brimerel.Xcalibur.Tests
             client.GhCardTrayEventRaised += (s, e) => events.Enqueue(e);
 
             // A blank message raises nothing: it only tells when the client is connected.
-            await Until(() => Write(" "));
-            Assert.True(await Write(TrayMessage(1, GhCardEventTypes.Inserted, true, false)));
-            Assert.True(await Write("{ not a tray message"));
-            Assert.True(await Write(TrayMessage(2, GhCardEventTypes.Ejected, false, true)));
-            await Until(() => Task.FromResult(events.Count == 2));
+            await StandInProcess.Until(() => _standIn.WriteToTrayPipe(" "));
+            Assert.True(await _standIn.WriteToTrayPipe(TrayMessage(1, GhCardEventTypes.Inserted, true, false)));
+            Assert.True(await _standIn.WriteToTrayPipe("{ not a tray message"));
+            Assert.True(await _standIn.WriteToTrayPipe(TrayMessage(2, GhCardEventTypes.Ejected, false, true)));
+            await StandInProcess.Until(() => Task.FromResult(events.Count == 2));
 
             Assert.Collection(events,
                 e =>
@@ -82,7 +63,7 @@ namespace Brimerel.Xcalibur.Tests
             using (var witness = new NamedPipeClient(GhCardConstants.GhCardPipeName))
             {
                 witness.GhCardTrayEventRaised += (s, e) => witnessed++;
-                await Until(async () => await Write(TrayMessage(1, GhCardEventTypes.Failure, false, false)) && witnessed > 0);
+                await StandInProcess.Until(async () => await _standIn.WriteToTrayPipe(TrayMessage(1, GhCardEventTypes.Failure, false, false)) && witnessed > 0);
             }
             Assert.Equal(2, events.Count);
         }

@@ -78,14 +78,33 @@ namespace Brimerel.Xcalibur.Tests
         }
 
         /// <summary>Sends payload again and again, as the named hub message, until received says so.</summary>
-        public async Task NotifyUntil(string method, object payload, Func<bool> received)
-        {
-            for (var attempt = 0; attempt < 100 && !received(); attempt++)
+        public Task NotifyUntil(string method, object payload, Func<bool> received) =>
+            Until(async () =>
             {
+                if (received())
+                {
+                    return true;
+                }
                 await PostAsync("/standin/notify/" + method, payload);
+                return false;
+            }, method + " was not received");
+
+        /// <summary>Has the stand-in write the text to the card-tray pipe; false when no client is connected.</summary>
+        public async Task<bool> WriteToTrayPipe(string message) =>
+            (await Http.PostAsync(Address + "/standin/ghcard/tray", new StringContent(message))).IsSuccessStatusCode;
+
+        /// <summary>Runs step every 100 ms until it returns true, for about ten seconds at most.</summary>
+        public static async Task Until(Func<Task<bool>> step, string failure = "timed out")
+        {
+            for (var attempt = 0; attempt < 100; attempt++)
+            {
+                if (await step())
+                {
+                    return;
+                }
                 await Task.Delay(100);
             }
-            Assert.True(received(), method + " was not received");
+            Assert.Fail(failure);
         }
 
         public void Dispose()

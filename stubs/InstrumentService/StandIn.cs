@@ -10,6 +10,7 @@ using Brimerel.Xcalibur.Common.Models.Experiment.Events;
 using Brimerel.Xcalibur.Common.Models.GatesheadConfiguration;
 using Brimerel.Xcalibur.Common.Models.GhCard;
 using Brimerel.Xcalibur.Common.Models.GhMethodDownload.Model;
+using Brimerel.Xcalibur.Common.Models.Queue;
 using Microsoft.AspNetCore.SignalR;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -101,9 +102,9 @@ namespace InstrumentService
             app.MapPost("/api/workflow/getCurrentJobs", () => Locked(state, () => Json(state.Jobs.Select(j => j.Header))));
             app.MapGet("/api/workflow/getJobItem/{jobId}", (string jobId) =>
                 Locked(state, () => state.Find(jobId) is StandInJob job ? Json(job.Header) : Results.NotFound()));
-            app.MapGet("/api/workflow/stop", (string jobId) => ChangeJob(state, jobId, WorkflowRunStatus.Stopped, Brimerel.Xcalibur.Common.Models.Queue.JobItemStatus.Cancelled));
+            app.MapGet("/api/workflow/stop", (string jobId) => ChangeJob(state, jobId, WorkflowRunStatus.Stopped, JobItemStatus.Cancelled));
             app.MapGet("/api/workflow/pause", (string jobId) => ChangeJob(state, jobId, WorkflowRunStatus.Paused, null));
-            app.MapGet("/api/workflow/resume", (string jobId) => ChangeJob(state, jobId, WorkflowRunStatus.Running, Brimerel.Xcalibur.Common.Models.Queue.JobItemStatus.Running));
+            app.MapGet("/api/workflow/resume", (string jobId) => ChangeJob(state, jobId, WorkflowRunStatus.Running, JobItemStatus.Running));
             app.MapGet("/api/workflow/delete", (string jobId) => Locked(state, () => Json(state.Jobs.Remove(state.Find(jobId)))));
             app.MapPost("/api/workflow/getCurrentExperiments", () => Locked(state, () => Json(state.Jobs.Select(j => j.Experiment))));
             app.MapPost("/api/workflow/getExperimentByJobId", async (HttpRequest request) =>
@@ -138,7 +139,7 @@ namespace InstrumentService
             app.MapGet("/api/workflow/isPausedExperimentAcqService", () => Locked(state, () => Json(state.AcqServicePaused)));
         }
 
-        private static IResult ChangeJob(StandInState state, string jobId, WorkflowRunStatus runStatus, Brimerel.Xcalibur.Common.Models.Queue.JobItemStatus? status) =>
+        private static IResult ChangeJob(StandInState state, string jobId, WorkflowRunStatus runStatus, JobItemStatus? status) =>
             Locked(state, () =>
             {
                 var job = state.Find(jobId);
@@ -262,6 +263,18 @@ namespace InstrumentService
             }));
         }
 
+        /// <summary>Moves the active download session to the new state; errorId when another session is named.</summary>
+        private static IResult ChangeSession(StandInState state, string sessionId, int errorId, GhMethodDownloadSessionState newState) =>
+            Locked(state, () =>
+            {
+                if (sessionId == null || sessionId != state.DownloadSessionId)
+                {
+                    return IdError(errorId, sessionId, state.DownloadSessionId);
+                }
+                state.DownloadState = newState;
+                return Json(sessionId);
+            });
+
         private static void MapMethodDownload(WebApplication app, StandInState state)
         {
             app.MapGet("/api/ghcard/method/download/status", () => Locked(state, () =>
@@ -280,24 +293,10 @@ namespace InstrumentService
                     return Json(state.DownloadSessionId);
                 });
             });
-            app.MapGet("/api/ghcard/method/download/cancel", (string sessionId) => Locked(state, () =>
-            {
-                if (sessionId == null || sessionId != state.DownloadSessionId)
-                {
-                    return IdError(ErrorMessageContainer.CancelSessionError, sessionId, state.DownloadSessionId);
-                }
-                state.DownloadState = GhMethodDownloadSessionState.Cancelling;
-                return Json(sessionId);
-            }));
-            app.MapGet("/api/ghcard/method/download/retry", (string sessionId) => Locked(state, () =>
-            {
-                if (sessionId == null || sessionId != state.DownloadSessionId)
-                {
-                    return IdError(ErrorMessageContainer.RetrySessionError, sessionId, state.DownloadSessionId);
-                }
-                state.DownloadState = GhMethodDownloadSessionState.Downloading;
-                return Json(sessionId);
-            }));
+            app.MapGet("/api/ghcard/method/download/cancel", (string sessionId) =>
+                ChangeSession(state, sessionId, ErrorMessageContainer.CancelSessionError, GhMethodDownloadSessionState.Cancelling));
+            app.MapGet("/api/ghcard/method/download/retry", (string sessionId) =>
+                ChangeSession(state, sessionId, ErrorMessageContainer.RetrySessionError, GhMethodDownloadSessionState.Downloading));
             app.MapGet("/api/ghcard/method/download/templates/latest/detected", () => Locked(state, () => Json(state.Templates)));
             app.MapGet("/api/ghcard/method/download/manual/templates/latest/detected", (string zipfilename) => Locked(state, () =>
                 string.IsNullOrWhiteSpace(zipfilename) ? IdError(ErrorMessageContainer.MethodEmptyZipFileName) : Json(state.Templates)));
