@@ -145,6 +145,7 @@ namespace Brimerel.Xcalibur.Tests
 
             experiment.IsChild = true;
             Assert.Equal("/stored", experiment.ExperimentPath);
+            Assert.Contains("\"ExperimentPath\":\"TempSequence\"", JsonConvert.SerializeObject(new Experiment()));
         }
 
         // M4
@@ -299,7 +300,7 @@ namespace Brimerel.Xcalibur.Tests
         }
 
         [Theory]
-        [InlineData("Tandem", "NanoCap", "PreconcentrationHeated", "T_NCPCA")]
+        [InlineData("Tandem", "NanoCap", "PreconcentrationHeated", "T_NCPCH")]
         [InlineData("Basic", "Micro", "DirectInjection", "B_MDI")]
         [InlineData("Other", "Other", "Online2D", "O_")]
         public void LcModuleInfo_ConvertsToAbbreviation(string type, string flow, string workflow, string expected)

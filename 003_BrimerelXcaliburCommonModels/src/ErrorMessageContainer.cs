@@ -153,7 +153,7 @@ namespace Brimerel.Xcalibur.Common.Models
                 "invalid session during cancel - session id: {0}, active session is {1}"
             },
 
-            {ErrorMessageContainer.CloudGetMetaDataError, "Unexpected Start Download"},
+            {ErrorMessageContainer.CloudGetMetaDataError, "Get meta data error"},
             {ErrorMessageContainer.CloudGetDownloadUrlError, "Get download url error"},
             {ErrorMessageContainer.CloudGetFileStreamError, "Cannot get Pre-signed Url File Stream"},
             {

@@ -54,6 +54,18 @@ namespace Brimerel.Xcalibur.Common.Models.Exceptions
         protected XcsException(SerializationInfo info, StreamingContext context)
           : base(info, context)
         {
+            Severity = (Severity)info.GetInt32(nameof(Severity));
+        }
+
+        /// <summary>
+        /// Saves the Severity beside the base exception's data.
+        /// </summary>
+        /// <param name="info">Serializes the info.</param>
+        /// <param name="context">The context.</param>
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue(nameof(Severity), (int)Severity);
         }
     }
 }

@@ -32,12 +32,20 @@ namespace Brimerel.Xcalibur.Common.Models.Exceptions
         }
 
         /// <summary>
-        /// JobId is not restored on deserialization, so it comes back null.
+        /// Restores the JobId that GetObjectData saved.
         /// </summary>
         protected XcsJobException(System.Runtime.Serialization.SerializationInfo info,
             System.Runtime.Serialization.StreamingContext context)
             : base(info, context)
         {
+            JobId = info.GetString(nameof(JobId));
+        }
+
+        public override void GetObjectData(System.Runtime.Serialization.SerializationInfo info,
+            System.Runtime.Serialization.StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue(nameof(JobId), JobId);
         }
 
         public string JobId { get; }

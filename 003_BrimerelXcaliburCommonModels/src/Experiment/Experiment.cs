@@ -94,9 +94,9 @@ namespace Brimerel.Xcalibur.Common.Models.Experiment
             get
             {
                 // A child experiment returns the stored path as it is. Any other experiment
-                // computes StorageFolder + ExperimentName and ignores the stored value.
-                // Path.Combine throws if StorageFolder is null.
-                return this.IsChild ? this._experimentPath : System.IO.Path.Combine(this.StorageFolder, this.ExperimentName);
+                // computes StorageFolder + ExperimentName and ignores the stored value; with no
+                // StorageFolder that is the name alone.
+                return this.IsChild ? this._experimentPath : System.IO.Path.Combine(this.StorageFolder ?? string.Empty, this.ExperimentName);
             }
 
             set

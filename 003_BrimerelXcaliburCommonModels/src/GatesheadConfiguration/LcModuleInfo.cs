@@ -108,10 +108,8 @@ namespace Brimerel.Xcalibur.Common.Models.GatesheadConfiguration
                 case GHLCInjectionWorkflow.PreconcentrationAmbient:
                     sb.Append("PCA");
                     break;
-                // The heated workflow yields the same "PCA" code as the ambient one, so the two
-                // cannot be told apart from the abbreviation.
                 case GHLCInjectionWorkflow.PreconcentrationHeated:
-                    sb.Append("PCA");
+                    sb.Append("PCH");
                     break;
                 default:
                     sb.Append(string.Empty);
