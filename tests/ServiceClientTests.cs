@@ -55,6 +55,19 @@ namespace Brimerel.Xcalibur.Tests
             witness.Dispose();
 
             Assert.Equal(before, received);
+
+            // A client opened before the service is up connects once it is.
+            var address = "http://127.0.0.1:" + StandInProcess.FreePort();
+            using (var early = new ServiceClient())
+            {
+                var heard = false;
+                early.ExperimentStartEventRaised += (s, e) => heard = true;
+                early.Open(address);
+                using (var late = await StandInProcess.StartAsync(address))
+                {
+                    await late.NotifyUntil("OnExperimentStartEvent", new { JobId = "j3" }, () => heard);
+                }
+            }
         }
 
         // C2
@@ -236,6 +249,13 @@ namespace Brimerel.Xcalibur.Tests
             var ex = await Assert.ThrowsAsync<XcsWebClientIdException>(() => _client.CancelDownloadSession("other"));
             Assert.Equal(HttpStatusCode.BadRequest, ex.StatusCode);
             Assert.Contains("invalid session during cancel - session id: other", ex.ResponseContent);
+
+            using (var misplaced = new ServiceClient())
+            {
+                misplaced.Open(_standIn.Address + "/missing/", null);
+                var empty = await Assert.ThrowsAsync<XcsWebClientIdException>(() => misplaced.GetStatus());
+                Assert.Equal(HttpStatusCode.NotFound, empty.StatusCode);
+            }
 
             using (var unreachable = new ServiceClient())
             {

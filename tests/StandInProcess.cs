@@ -37,14 +37,14 @@ namespace Brimerel.Xcalibur.Tests
             return port;
         }
 
-        public static async Task<StandInProcess> StartAsync()
+        public static async Task<StandInProcess> StartAsync(string address = null)
         {
             // tests/bin/<Configuration>/net10.0 -> stubs/InstrumentService/bin/<Configuration>/net10.0
             var output = new DirectoryInfo(AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
             var configuration = output.Parent.Name;
             var root = output.Parent.Parent.Parent.Parent.FullName;
             var dll = Path.Combine(root, "stubs", "InstrumentService", "bin", configuration, output.Name, "InstrumentService.dll");
-            var address = "http://127.0.0.1:" + FreePort();
+            address = address ?? "http://127.0.0.1:" + FreePort();
             var process = Process.Start(new ProcessStartInfo("dotnet")
             {
                 ArgumentList = { dll, "--urls", address },

@@ -68,10 +68,9 @@ namespace Brimerel.Xcalibur.Service.ClientApiCore
                     try
                     {
                         pipeStream = new NamedPipeClientStream(".", _pipeName, PipeDirection.InOut, PipeOptions.Asynchronous, TokenImpersonationLevel.Impersonation);
-                        // Connect() has no timeout and takes no token, so it blocks until the
-                        // server creates the pipe; cancelling before a server appears leaves this
-                        // task waiting here.
-                        pipeStream.Connect();
+                        // Waits until the server creates the pipe, or until Dispose cancels the
+                        // token.
+                        pipeStream.ConnectAsync(token).GetAwaiter().GetResult();
 
                         var streamString = new StreamString(pipeStream);
 

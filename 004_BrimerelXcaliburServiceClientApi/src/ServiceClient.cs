@@ -100,8 +100,8 @@ namespace Brimerel.Xcalibur.Service.ClientApiCore
         /// <inheritdoc />
         public async Task<AcqXExperiment> GetCurrentExperiment()
         {
-            // Only the first experiment is returned. An empty array gives null.
-            return (await PostAsyncMethod<AcqXExperiment[]>("api/workflow/getCurrentExperiments", "AcquireX workflow", null)).FirstOrDefault();
+            // Only the first experiment is returned. An empty array or a null answer gives null.
+            return (await PostAsyncMethod<AcqXExperiment[]>("api/workflow/getCurrentExperiments", "AcquireX workflow", null))?.FirstOrDefault();
         }
 
         /// <inheritdoc />
@@ -144,14 +144,16 @@ namespace Brimerel.Xcalibur.Service.ClientApiCore
             // A timeout of zero or below means the request is never cancelled by this method. A
             // positive value starts counting here, so it covers the whole request, not only the
             // wait for a reply.
-            var token = new CancellationTokenSource();
-            if (millisecondsTimeout > 0)
+            using (var token = new CancellationTokenSource())
             {
-                token.CancelAfter(millisecondsTimeout);
-            }
+                if (millisecondsTimeout > 0)
+                {
+                    token.CancelAfter(millisecondsTimeout);
+                }
 
-            // The token is passed to the base GET so the timeout can abort the request.
-            return await GetAsyncMethod<GatesheadConfigurationResponse>("api/ghcard/configuration", "Get the gateshead configuration", token.Token);
+                // The token is passed to the base GET so the timeout can abort the request.
+                return await GetAsyncMethod<GatesheadConfigurationResponse>("api/ghcard/configuration", "Get the gateshead configuration", token.Token);
+            }
         }
 
         /// <inheritdoc />
@@ -328,8 +330,8 @@ namespace Brimerel.Xcalibur.Service.ClientApiCore
         {
             try
             {
-                // The zip file name is appended directly to the query string.
-                var url = "api/ghcard/method/download/manual/templates/latest/detected/?zipfilename=" + zipFileName;
+                // The zip file name is encoded into the query string.
+                var url = "api/ghcard/method/download/manual/templates/latest/detected/?zipfilename=" + WebUtility.UrlEncode(zipFileName);
                 return await GetAsyncMethod<Dictionary<string, GhMatchedMethodTemplate>>(url, "Unable to get detected matched method templates");
             }
             catch (XcsWebClientException ex) { throw ToIdException(ex); }
@@ -361,16 +363,15 @@ namespace Brimerel.Xcalibur.Service.ClientApiCore
         /// <inheritdoc />
         public async Task<GhMethodValidationResponse> ValidateEquilibrateMethod(string cardId, string method)
         {
-            // The card id goes into the path and the method into the query, both added as they
-            // are.
-            return await PostAsyncMethod<GhMethodValidationResponse>("api/ghcard/equilibrate/" + cardId + "/method/validation?method=" + method, "Equilibrate validate method", null);
+            // The card id goes into the path as it is and the method, encoded, into the query.
+            return await PostAsyncMethod<GhMethodValidationResponse>("api/ghcard/equilibrate/" + cardId + "/method/validation?method=" + WebUtility.UrlEncode(method), "Equilibrate validate method", null);
         }
 
         /// <inheritdoc />
         public async Task<bool> StartEquilibration(string cardId, string method)
         {
             // Uses the same card id and method placement as the validation call.
-            return await PostAsyncMethod<bool>("api/ghcard/equilibrate/" + cardId + "/start?method=" + method, "Equilibrate start", null);
+            return await PostAsyncMethod<bool>("api/ghcard/equilibrate/" + cardId + "/start?method=" + WebUtility.UrlEncode(method), "Equilibrate start", null);
         }
 
         /// <inheritdoc />
@@ -380,14 +381,21 @@ namespace Brimerel.Xcalibur.Service.ClientApiCore
         }
 
         /// <summary>
-        /// Reads the server's error body as JSON and takes ErrorId from it, so the server must
-        /// answer failed calls with an object that has that field. The original exception becomes
-        /// the inner exception, which keeps its status and response text.
+        /// Reads the server's error body as JSON and takes ErrorId from it; an empty body or one
+        /// that is not JSON gives ErrorId 0. The original exception becomes the inner exception,
+        /// which keeps its status and response text.
         /// </summary>
         public XcsWebClientIdException ToIdException(XcsWebClientException ex)
         {
-            var details = JsonConvert.DeserializeObject<IdExceptionDetails>(ex.ResponseContent);
-            return new XcsWebClientIdException(details.ErrorId, ex);
+            IdExceptionDetails details = null;
+            try
+            {
+                details = JsonConvert.DeserializeObject<IdExceptionDetails>(ex.ResponseContent);
+            }
+            catch (JsonException)
+            {
+            }
+            return new XcsWebClientIdException(details?.ErrorId ?? 0, ex);
         }
 
         /// <summary>

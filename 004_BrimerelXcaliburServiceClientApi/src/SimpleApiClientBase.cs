@@ -77,9 +77,8 @@ namespace Brimerel.Xcalibur.Service.ClientApiCore
         #region Open
 
         /// <summary>
-        /// Calling Open again replaces both clients without disposing the previous hub client, so
-        /// the old connection keeps running and still raises events. The core flag is not read
-        /// here.
+        /// Calling Open again replaces both clients; a new hub client disposes the previous one
+        /// first. The core flag is not read here.
         /// </summary>
         public void Open(string address, string name, bool core = false)
         {
@@ -94,6 +93,7 @@ namespace Brimerel.Xcalibur.Service.ClientApiCore
                 return;
             }
 
+            (_signalRClient as IDisposable)?.Dispose();
             // The constructor starts connecting without waiting, so the handlers below are
             // registered while the connection may still be starting.
             _signalRClient = new SimpleSignalRCoreClient(address, name);

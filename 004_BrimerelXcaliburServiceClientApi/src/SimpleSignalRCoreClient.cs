@@ -22,19 +22,20 @@ namespace Brimerel.Xcalibur.Service.ClientApiCore
         /// </summary>
         public SimpleSignalRCoreClient(string address, string hubName)
         {
-            // Retries forever with a random wait of 0 to 4 whole seconds; Random.Next excludes the
-            // upper bound of 5, so a zero-second retry is possible.
-            _retryPolicy = Policy.Handle<Exception>().WaitAndRetryForeverAsync(attempt =>
+            // Retries until disposed with a random wait of 0 to 4 whole seconds; Random.Next excludes
+            // the upper bound of 5, so a zero-second retry is possible. Each failure is reported
+            // through Error.
+            _retryPolicy = Policy.Handle<Exception>(_ => !IsDisposed).WaitAndRetryForeverAsync(attempt =>
             {
                 // A new Random per attempt can repeat the same value when attempts fall within the
                 // same clock tick.
                 var rnd = new Random();
                 var timespan = TimeSpan.FromSeconds(rnd.Next(0, 5));
                 return timespan;
-            });
+            }, (exception, timespan) => Error?.Invoke(this, exception));
 
-            // Fire and forget: a failed first start is only written to the console and is not
-            // retried, because Closed is raised only after a connection has been open.
+            // Fire and forget: a failed first start is retried like a lost connection, because
+            // Closed is raised only after a connection has been open.
             _ = SetupConnection(hubName, address);
         }
 
@@ -60,7 +61,7 @@ namespace Brimerel.Xcalibur.Service.ClientApiCore
 
             try
             {
-                await _hubConnection.StartAsync();
+                await _retryPolicy.ExecuteAsync(() => _hubConnection.StartAsync());
                 Console.WriteLine("Connection established.");
             }
             catch (Exception ex)
