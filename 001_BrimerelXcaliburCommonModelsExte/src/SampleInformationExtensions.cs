@@ -12,9 +12,9 @@ namespace Brimerel.Xcalibur.Common.Models.Extensions
             if (sampleInfo == null || sampleExtInfo == null)
                 return;
 
-            // Slot 19 holds the extension JSON; shorter arrays are left untouched rather than
-            // resized.
-            if (sampleInfo.UserText.Length <= 19)
+            // Slot 19 holds the extension JSON; a missing or shorter array is left untouched rather
+            // than created or resized.
+            if (sampleInfo.UserText == null || sampleInfo.UserText.Length <= 19)
                 return;
 
             // Overwrites whatever text the user had in slot 19.
@@ -27,8 +27,9 @@ namespace Brimerel.Xcalibur.Common.Models.Extensions
             if (sampleInfo == null)
                 return null;
 
-            // Returns null, not an exception, when the array is too short or slot 19 is blank.
-            if (sampleInfo.UserText.Length <= 19)
+            // Returns null, not an exception, when the array is missing or too short or slot 19 is
+            // blank.
+            if (sampleInfo.UserText == null || sampleInfo.UserText.Length <= 19)
                 return null;
 
             var extensionInfoJson = sampleInfo.UserText[19];

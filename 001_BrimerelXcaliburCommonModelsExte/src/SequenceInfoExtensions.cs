@@ -20,9 +20,8 @@ namespace Brimerel.Xcalibur.Common.Models.Extensions
          
         public static SequenceExtensionInfo GetExtensionInfo(this ISequenceInfo sequenceInfo)
         {
-            // The null-conditional only covers sequenceInfo; a null UserPrivateLabel or one with
-            // 14 or fewer entries throws here.
-            var extensionInfoJson = sequenceInfo?.UserPrivateLabel[14];
+            // A null UserPrivateLabel or one with 14 or fewer entries gives null, like a blank slot.
+            var extensionInfoJson = sequenceInfo?.UserPrivateLabel?.Length > 14 ? sequenceInfo.UserPrivateLabel[14] : null;
             return string.IsNullOrWhiteSpace(extensionInfoJson)
                 ? null
                 : JsonTypeNameSerializer.Deserialize<SequenceExtensionInfo>(extensionInfoJson);
