@@ -60,10 +60,10 @@ namespace Brimerel.Xcalibur.Common.Models.Extensions
         public static T GetCapabilityInfoFromExperimentUserLabels<T>(string[] experimentUserLabels) where T : BaseCapability
         {
             if (experimentUserLabels != null
-                && experimentUserLabels.Length > 19
-                && !string.IsNullOrWhiteSpace(experimentUserLabels[19]))
+                && experimentUserLabels.Length > ExperimentUserLabelInfo.IndexToCapabilities
+                && !string.IsNullOrWhiteSpace(experimentUserLabels[ExperimentUserLabelInfo.IndexToCapabilities]))
             {
-                var extensionInfoJson = experimentUserLabels[19];
+                var extensionInfoJson = experimentUserLabels[ExperimentUserLabelInfo.IndexToCapabilities];
                 var seqExtInfo = JsonTypeNameSerializer.Deserialize<SequenceExtensionInfo>(extensionInfoJson);
                 return seqExtInfo == null
                     ? default

@@ -14,11 +14,11 @@ namespace Brimerel.Xcalibur.Common.Models.Extensions
 
             // Slot 19 holds the extension JSON; a missing or shorter array is left untouched rather
             // than created or resized.
-            if (sampleInfo.UserText == null || sampleInfo.UserText.Length <= 19)
+            if (sampleInfo.UserText == null || sampleInfo.UserText.Length <= SampleUserTextInfo.IndexToCapabilities)
                 return;
 
             // Overwrites whatever text the user had in slot 19.
-            sampleInfo.UserText[19] = JsonTypeNameSerializer.Serialize(sampleExtInfo);
+            sampleInfo.UserText[SampleUserTextInfo.IndexToCapabilities] = JsonTypeNameSerializer.Serialize(sampleExtInfo);
         }
 
         public static SampleExtensionInfo GetExtensionInfo(
@@ -29,10 +29,10 @@ namespace Brimerel.Xcalibur.Common.Models.Extensions
 
             // Returns null, not an exception, when the array is missing or too short or slot 19 is
             // blank.
-            if (sampleInfo.UserText == null || sampleInfo.UserText.Length <= 19)
+            if (sampleInfo.UserText == null || sampleInfo.UserText.Length <= SampleUserTextInfo.IndexToCapabilities)
                 return null;
 
-            var extensionInfoJson = sampleInfo.UserText[19];
+            var extensionInfoJson = sampleInfo.UserText[SampleUserTextInfo.IndexToCapabilities];
             return string.IsNullOrWhiteSpace(extensionInfoJson)
                 ? null
                 : JsonTypeNameSerializer.Deserialize<SampleExtensionInfo>(extensionInfoJson);

@@ -12,16 +12,16 @@ namespace Brimerel.Xcalibur.Common.Models.Extensions
 
             // Slot 14 of the private labels holds the sequence extension JSON; shorter arrays are
             // silently skipped.
-            if (sequenceInfo.UserPrivateLabel.Length > 14)
+            if (sequenceInfo.UserPrivateLabel.Length > SequenceUserLabelInfo.IndexToCapabilities)
             {
-                sequenceInfo.UserPrivateLabel[14] = JsonTypeNameSerializer.Serialize(seqExtInfo);
+                sequenceInfo.UserPrivateLabel[SequenceUserLabelInfo.IndexToCapabilities] = JsonTypeNameSerializer.Serialize(seqExtInfo);
             }
         } 
          
         public static SequenceExtensionInfo GetExtensionInfo(this ISequenceInfo sequenceInfo)
         {
             // A null UserPrivateLabel or one with 14 or fewer entries gives null, like a blank slot.
-            var extensionInfoJson = sequenceInfo?.UserPrivateLabel?.Length > 14 ? sequenceInfo.UserPrivateLabel[14] : null;
+            var extensionInfoJson = sequenceInfo?.UserPrivateLabel?.Length > SequenceUserLabelInfo.IndexToCapabilities ? sequenceInfo.UserPrivateLabel[SequenceUserLabelInfo.IndexToCapabilities] : null;
             return string.IsNullOrWhiteSpace(extensionInfoJson)
                 ? null
                 : JsonTypeNameSerializer.Deserialize<SequenceExtensionInfo>(extensionInfoJson);

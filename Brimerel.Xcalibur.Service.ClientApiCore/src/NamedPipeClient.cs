@@ -8,6 +8,7 @@ using System.Threading;
 using System.Threading.Tasks;
 
 using Microsoft.Extensions.Logging;
+using Brimerel.Xcalibur.Common.Models.GhCard;
 using Brimerel.Xcalibur.Common.Models.GhCard.Events;
 using Brimerel.Xcalibur.Service.Utilities;
 
@@ -22,7 +23,7 @@ namespace Brimerel.Xcalibur.Service.ClientApiCore
 
         public event EventHandler<GhCardTrayEventArgs> GhCardTrayEventRaised;
 
-        public NamedPipeClient(string pipeName = "GhCardEventsPipeName", ILoggerFactory loggerFactory = null)
+        public NamedPipeClient(string pipeName = GhCardConstants.GhCardPipeName, ILoggerFactory loggerFactory = null)
         {
             _pipeName = pipeName;
             // With no factory, all logging is silently skipped.

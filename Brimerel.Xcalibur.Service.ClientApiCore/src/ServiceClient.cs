@@ -51,7 +51,7 @@ namespace Brimerel.Xcalibur.Service.ClientApiCore
             // The description text depends on an exact, case-sensitive match of the workflow name.
             // Any other name, including a different casing of the same name, gets the AcquireX
             // text.
-            string kind = workflow == "StandardWorkflow" ? "Sequence submission failed." : "AcquireX workflow";
+            string kind = workflow == Workflows.StandardWorkflow ? "Sequence submission failed." : "AcquireX workflow";
 
             return await PostAsyncMethod<string>("api/workflow/acquireX", kind, jsonObj);
         }
@@ -399,13 +399,13 @@ namespace Brimerel.Xcalibur.Service.ClientApiCore
         }
 
         /// <summary>
-        /// Transport-level failures carry no server body, so every one of them gets the same id
-        /// 1090 and a BadRequest status. Callers cannot tell these failures apart by id, only by
-        /// message.
+        /// Transport-level failures carry no server body, so every one of them gets the same id,
+        /// XcalServiceAccessError, and a BadRequest status. Callers cannot tell these failures
+        /// apart by id, only by message.
         /// </summary>
         public XcsWebClientIdException ToIdException(HttpRequestException ex)
         {
-            return new XcsWebClientIdException(1090, ex.Message, HttpStatusCode.BadRequest, ex.Message, null);
+            return new XcsWebClientIdException(ErrorMessageContainer.XcalServiceAccessError, ex.Message, HttpStatusCode.BadRequest, ex.Message, null);
         }
 
         /// <summary>

@@ -3,12 +3,16 @@ using System;
 using System.Threading;
 using System.Threading.Tasks;
 using Brimerel.Xcalibur.Common.Models;
+using Brimerel.Xcalibur.Common.Models.DeviceSystem.Constants;
 using Brimerel.Xcalibur.Common.Models.DeviceSystem.Events;
+using Brimerel.Xcalibur.Common.Models.Detectors.Constants;
 using Brimerel.Xcalibur.Common.Models.Detectors.Events;
 using Brimerel.Xcalibur.Common.Models.Experiment.Events;
 using Brimerel.Xcalibur.Common.Models.GhCard.Events;
+using Brimerel.Xcalibur.Common.Models.GhMethodDownload.Constants;
 using Brimerel.Xcalibur.Common.Models.GhMethodDownload.Events;
 using Brimerel.Xcalibur.Common.Models.Queue;
+using Brimerel.Xcalibur.Common.Models.SequenceData.Constants;
 using Brimerel.Xcalibur.Common.Models.SequenceData.Events;
 using Brimerel.Xcalibur.Service.Contracts.Common.Client;
 using Brimerel.Xcalibur.Service.Utilities.Net;
@@ -136,25 +140,25 @@ namespace Brimerel.Xcalibur.Service.ClientApiCore
 
 
             // Acquisition
-            _signalRClient.On<AcquisitionStateChangedEventArgs>("OnAcquisitionStateChanged", OnAcquisitionStateChanged);
+            _signalRClient.On<AcquisitionStateChangedEventArgs>(DeviceSystemConstants.AcquisitionStateChangedStreamName, OnAcquisitionStateChanged);
 
             // The hub method is named for the device system while the handler and event use
-            // DeviceStatus; keep the string as the server sends it.
-            _signalRClient.On<DeviceStatusChangedEventArgs>("OnDeviceSystemStatusChangedEvent", OnDeviceStatusChanged);
-            _signalRClient.On<AcquisitionServiceStateChangedEventArgs>("OnAcquisitionServiceStateChangedEvent", OnAcquisitionServiceStateChanged);
+            // DeviceStatus; keep the name as the server sends it.
+            _signalRClient.On<DeviceStatusChangedEventArgs>(DeviceSystemConstants.DeviceStatusChangedStreamName, OnDeviceStatusChanged);
+            _signalRClient.On<AcquisitionServiceStateChangedEventArgs>(DeviceSystemConstants.AcquisitionServiceStateChangedStreamName, OnAcquisitionServiceStateChanged);
 
             // Sequence
-            _signalRClient.On<SampleChangedEventArgs>("OnSequenceDataSampleChangedEvent", OnSampleChanged);
-            _signalRClient.On<SequenceListChangedEventArgs>("OnSequenceDataListChangedEvent", OnSequenceListChanged);
+            _signalRClient.On<SampleChangedEventArgs>(SequenceDataConstants.SampleChangedStreamName, OnSampleChanged);
+            _signalRClient.On<SequenceListChangedEventArgs>(SequenceDataConstants.SequenceListChangedStreamName, OnSequenceListChanged);
 
             // GH Method Download
-            _signalRClient.On<GhMethodDownloadSessionProgressEventArgs>("OnDownloadSessionProgressEvent", OnGhMethodDownloadSessionProgressEvent);
-            _signalRClient.On<GhMethodDownloadSessionCompletedEventArgs>("OnDownloadSessionCompletedEvent", OnGhMethodDownloadSessionCompletedEvent);
-            _signalRClient.On<GhMethodDownloadSessionErrorEventArgs>("OnDownloadSessionErrorEvent", OnGhMethodDownloadSessionErrorEvent);
-            _signalRClient.On<GhMethodDownloadSessionCancelledEventArgs>("OnDownloadSessionCancelledEvent", OnGhMethodDownloadSessionCancelledEvent);
+            _signalRClient.On<GhMethodDownloadSessionProgressEventArgs>(GhMethodDownloadConstants.DownloadSessionProgressStreamName, OnGhMethodDownloadSessionProgressEvent);
+            _signalRClient.On<GhMethodDownloadSessionCompletedEventArgs>(GhMethodDownloadConstants.DownloadSessionCompletedStreamName, OnGhMethodDownloadSessionCompletedEvent);
+            _signalRClient.On<GhMethodDownloadSessionErrorEventArgs>(GhMethodDownloadConstants.DownloadSessionErrorStreamName, OnGhMethodDownloadSessionErrorEvent);
+            _signalRClient.On<GhMethodDownloadSessionCancelledEventArgs>(GhMethodDownloadConstants.DownloadSessionCancelledStreamName, OnGhMethodDownloadSessionCancelledEvent);
 
             // Inline Flow and Composition
-            _signalRClient.On<NominalFlowGradientEventArgs>("OnNominalFlowGradientEvent", OnNominalFlowGradientEvent);
+            _signalRClient.On<NominalFlowGradientEventArgs>(DetectorConstants.NominalFlowGradientEventStreamName, OnNominalFlowGradientEvent);
             _signalRClient.On<GhEquilibrateRequestCompletedEventArgs>("OnGhEquilibrateRequestCompleted", OnGhEquilibrateRequestCompleted);
 
         }

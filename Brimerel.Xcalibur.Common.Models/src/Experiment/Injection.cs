@@ -4,6 +4,7 @@ using System.Linq;
 
 using Newtonsoft.Json;
 
+using Brimerel.Xcalibur.Common.Models.Experiment.Capabilities;
 using ThermoFisher.CommonCore.Data.Business;
 
 namespace Brimerel.Xcalibur.Common.Models.Experiment
@@ -416,9 +417,8 @@ namespace Brimerel.Xcalibur.Common.Models.Experiment
 
         private void InitUserText()
         {
-            // This always creates 20 slots, which matches SampleUserTextInfo.TotalNumUserTexts.
             // Copies into UserText assume this length.
-            this.UserText = Enumerable.Repeat(string.Empty, 20).ToArray();
+            this.UserText = Enumerable.Repeat(string.Empty, SampleUserTextInfo.TotalNumUserTexts).ToArray();
         }
     }
 }

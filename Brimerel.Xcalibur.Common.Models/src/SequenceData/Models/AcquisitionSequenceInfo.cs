@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using Newtonsoft.Json;
 
 using Brimerel.Xcalibur.Common.Models.Experiment;
+using Brimerel.Xcalibur.Common.Models.Experiment.Capabilities;
 
 namespace Brimerel.Xcalibur.Common.Models.SequenceData.Models
 {
@@ -21,7 +22,7 @@ namespace Brimerel.Xcalibur.Common.Models.SequenceData.Models
             this.IsNormalEnded = false;
             this.IsDeletedSkipTo = false;
             // Always 20 empty labels, matching the 20 user text fields in the raw file header.
-            this.ExperimentUserLabels = Enumerable.Repeat(string.Empty, 20).ToArray();
+            this.ExperimentUserLabels = Enumerable.Repeat(string.Empty, ExperimentUserLabelInfo.TotalNumUserLabels).ToArray();
         }
 
         #endregion

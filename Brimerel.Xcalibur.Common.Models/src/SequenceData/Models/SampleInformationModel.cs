@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Brimerel.Xcalibur.Common.Models.Experiment.Capabilities;
 using Brimerel.Xcalibur.Common.Models.Experiment.Constants;
 using ThermoFisher.CommonCore.Data.Business;
 using ThermoFisher.CommonCore.Data.Interfaces;
@@ -135,13 +136,13 @@ namespace Brimerel.Xcalibur.Common.Models.SequenceData.Models
             // Null or empty input gives 20 empty strings.
             if (strings == null || strings.Length == 0)
             {
-                return Enumerable.Repeat(string.Empty, 20).ToArray();
+                return Enumerable.Repeat(string.Empty, SampleUserTextInfo.TotalNumUserTexts).ToArray();
             }
 
             // Fixed at 20 slots. Input longer than 20 throws IndexOutOfRangeException in the loop.
             // Shorter input leaves the trailing slots null, for example 3 strings give slots 3 to
             // 19 as null.
-            var returnString = new string[20];
+            var returnString = new string[SampleUserTextInfo.TotalNumUserTexts];
             for (int i = 0; i < strings.Length; i++)
             {
                 // Null entries become empty strings within the copied range.
