@@ -14,15 +14,14 @@ namespace Brimerel.Xcalibur.Common.Models.Extensions
         /// </summary>
         public static IEnumerable<KeyValuePair<CapabilityTypes, BaseCapability>> CreateCapabilitiesDefaults(IEnumerable<CapabilityTypes> capabilityTypes)
         {
-            var dictionary = new List<KeyValuePair<CapabilityTypes, BaseCapability>>();
+            var pairs = new List<KeyValuePair<CapabilityTypes, BaseCapability>>();
             foreach (var capabilityType in capabilityTypes)
             {
-                var temp = new KeyValuePair<CapabilityTypes, BaseCapability>(
+                pairs.Add(new KeyValuePair<CapabilityTypes, BaseCapability>(
                     capabilityType,
-                    CapabilityInternalHelpers.CreateCapability(capabilityType));
-                dictionary.Add(temp);
+                    CapabilityInternalHelpers.CreateCapability(capabilityType)));
             }
-            return dictionary;
+            return pairs;
         }
 
         /// <summary>
@@ -31,16 +30,14 @@ namespace Brimerel.Xcalibur.Common.Models.Extensions
         /// </summary>
         public static IEnumerable<KeyValuePair<CapabilityTypes, BaseCapabilityData>> CreateCapabilityDataDefaults(IEnumerable<CapabilityTypes> capabilityTypes)
         {
-            var dictionary = new List<KeyValuePair<CapabilityTypes, BaseCapabilityData>>();
+            var pairs = new List<KeyValuePair<CapabilityTypes, BaseCapabilityData>>();
             foreach (var capabilityType in capabilityTypes)
             {
-                var temp = new KeyValuePair<CapabilityTypes, BaseCapabilityData>(
+                pairs.Add(new KeyValuePair<CapabilityTypes, BaseCapabilityData>(
                     capabilityType,
-                    CapabilityInternalHelpers.CreateCapabilityData(capabilityType)
-                );
-                dictionary.Add(temp);
+                    CapabilityInternalHelpers.CreateCapabilityData(capabilityType)));
             }
-            return dictionary;
+            return pairs;
         }
 
         /// <summary>
@@ -98,7 +95,7 @@ namespace Brimerel.Xcalibur.Common.Models.Extensions
             // throws.
             if (data is GhInjectionData) return CapabilityTypes.GhInfo;
             if (data is ReInjectData) return CapabilityTypes.ReInject;
-            throw new Exception($"Unknown capability type");
+            throw new Exception("Unknown capability type");
         }
 
         /// <summary>
@@ -110,14 +107,14 @@ namespace Brimerel.Xcalibur.Common.Models.Extensions
             if (typeof(T) == typeof(ExtraColumnsCapability)) return CapabilityTypes.ExtraColumns;
             if (typeof(T) == typeof(GhInfoCapability)) return CapabilityTypes.GhInfo;
             if (typeof(T) == typeof(ReInjectCapability)) return CapabilityTypes.ReInject;
-            throw new Exception($"Unknown capability type");
+            throw new Exception("Unknown capability type");
         }
 
         public static CapabilityTypes GetCapabilityTypeByData<T>() where T : BaseCapabilityData
         {
             if (typeof(T) == typeof(GhInjectionData)) return CapabilityTypes.GhInfo;
             if (typeof(T) == typeof(ReInjectData)) return CapabilityTypes.ReInject;
-            throw new Exception($"Unknown capability type");
+            throw new Exception("Unknown capability type");
         }
 
         public static BaseCapability CreateCapability(CapabilityTypes capabilityType)

@@ -42,8 +42,7 @@ namespace Brimerel.Xcalibur.Common.Models.Extensions
         {
             foreach (var injection in injections)
             {
-                var newInjection = new Experiment.Injection(injection);
-                target.Injections.Add(newInjection);
+                target.Injections.Add(new Experiment.Injection(injection));
             }
         }
     }

@@ -30,8 +30,7 @@ namespace Brimerel.Xcalibur.Service.ClientApiCore
                 // A new Random per attempt can repeat the same value when attempts fall within the
                 // same clock tick.
                 var rnd = new Random();
-                var timespan = TimeSpan.FromSeconds(rnd.Next(0, 5));
-                return timespan;
+                return TimeSpan.FromSeconds(rnd.Next(0, 5));
             }, (exception, timespan) => Error?.Invoke(this, exception));
 
             // Fire and forget: a failed first start is retried like a lost connection, because

@@ -188,8 +188,7 @@ namespace Brimerel.Xcalibur.Service.Utilities.Net
                 var response = await client.GetAsync(inUrl);
                 // The stream is returned after the client is disposed, so the caller reads content
                 // whose client is already gone.
-                var stream = await response.Content.ReadAsStreamAsync();
-                return stream;
+                return await response.Content.ReadAsStreamAsync();
             }
         }
 

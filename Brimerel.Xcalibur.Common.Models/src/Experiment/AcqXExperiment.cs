@@ -53,14 +53,13 @@ namespace Brimerel.Xcalibur.Common.Models.Experiment
             // Audit data is rebuilt from its fields rather than shared by reference.
             if (experiment.AuditData != null)
             {
-                var ad = new Cfr21AuditData(
+                AuditData = new Cfr21AuditData(
                     experiment.AuditData.LogOnName,
                     experiment.AuditData.FullName,
                     experiment.AuditData.WorkstationName,
                     experiment.AuditData.ClientApplicationName,
                     experiment.AuditData.DataSetName,
                     experiment.AuditData.Comment);
-                AuditData = ad;
             }
 
             ExperimentName = experiment.ExperimentName;
@@ -75,8 +74,7 @@ namespace Brimerel.Xcalibur.Common.Models.Experiment
             // Null settings stay null in the clone, rather than being replaced by defaults.
             if (experiment.Settings != null)
             {
-                var toBeCloned = new AcquisitionSettings(experiment.Settings);
-                Settings = toBeCloned;
+                Settings = new AcquisitionSettings(experiment.Settings);
             }
 
             if (experiment.UserLabel != null)
@@ -91,10 +89,9 @@ namespace Brimerel.Xcalibur.Common.Models.Experiment
             // Throws if the source Injections is null; each injection is rebuilt so ids can be
             // changed without touching the source.
             Injections = new List<Injection>();
-            foreach (var mixed in experiment.Injections)
+            foreach (var injection in experiment.Injections)
             {
-                var clone = new Injection((IInjection)mixed);
-                Injections.Add(clone);
+                Injections.Add(new Injection(injection));
             }
 
             GroupParametersDictionary = new Dictionary<string, AcqXGroupParameters>();

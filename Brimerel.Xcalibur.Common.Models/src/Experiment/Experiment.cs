@@ -134,9 +134,9 @@ namespace Brimerel.Xcalibur.Common.Models.Experiment
             sb.AppendLine($"Experiment Name = {this.ExperimentName}");
             // Each injection adds one line, so an experiment with no injections produces just the
             // two header lines.
-            foreach (var inject in this.Injections)
+            foreach (var injection in this.Injections)
             {
-                sb.AppendLine($"Injection: {inject.RawFileNameWithoutExtension}");
+                sb.AppendLine($"Injection: {injection.RawFileNameWithoutExtension}");
             }
 
             return sb.ToString();

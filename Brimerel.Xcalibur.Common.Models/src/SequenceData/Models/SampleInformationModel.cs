@@ -142,14 +142,14 @@ namespace Brimerel.Xcalibur.Common.Models.SequenceData.Models
             // Fixed at 20 slots. Input longer than 20 throws IndexOutOfRangeException in the loop.
             // Shorter input leaves the trailing slots null, for example 3 strings give slots 3 to
             // 19 as null.
-            var returnString = new string[SampleUserTextInfo.TotalNumUserTexts];
+            var copy = new string[SampleUserTextInfo.TotalNumUserTexts];
             for (int i = 0; i < strings.Length; i++)
             {
                 // Null entries become empty strings within the copied range.
-                returnString[i] = strings[i] ?? string.Empty;
+                copy[i] = strings[i] ?? string.Empty;
             }
 
-            return returnString;
+            return copy;
         }
 
         #endregion
