@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Brimerel.Xcalibur.Tests
 {
-    // C12: StartStaTask needs a COM apartment (Windows or Mono), so it is not tested here.
+    // StartStaTask needs a COM apartment (Windows or Mono), so it is not tested here.
     public class AsyncHelperTests
     {
         [Fact]

@@ -33,7 +33,6 @@ namespace Brimerel.Xcalibur.Tests
             return labels;
         }
 
-        // E1
         [Fact]
         public void CapabilityDefaults_AreCreatedPerType()
         {
@@ -57,7 +56,6 @@ namespace Brimerel.Xcalibur.Tests
                 CapabilityHelpers.CapabilityFlagsToList(CapabilityTypes.GhInfo | CapabilityTypes.ExtraColumns));
         }
 
-        // E2
         [Fact]
         public void CapabilityFromUserLabels_ReadsLabel19()
         {
@@ -80,7 +78,6 @@ namespace Brimerel.Xcalibur.Tests
             Assert.Null(CapabilityHelpers.GetCapabilityInfoByCapabilityType<GhInfoCapability>(null));
         }
 
-        // E3
         [Fact]
         public void JsonTypeNameSerializer_RoundTripsByTypeName()
         {
@@ -113,7 +110,6 @@ namespace Brimerel.Xcalibur.Tests
             Assert.Throws<JsonSerializationException>(() => JsonTypeNameSerializer.Deserialize<object>(json));
         }
 
-        // E4
         [Fact]
         public void SampleExtensionInfo_AddsAndSetsCapabilityData()
         {
@@ -165,7 +161,6 @@ namespace Brimerel.Xcalibur.Tests
             Assert.Null(new SequenceInfo { UserPrivateLabel = new string[15] }.GetExtensionInfo());
         }
 
-        // E5
         [Fact]
         public void ExperimentHelpers_CopyTheExperiment()
         {

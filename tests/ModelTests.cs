@@ -48,7 +48,6 @@ namespace Brimerel.Xcalibur.Tests
             return experiment;
         }
 
-        // M1
         [Fact]
         public void DeepClone_KeepsOrRenewsIds_AndCopiesTheExperiment()
         {
@@ -72,7 +71,6 @@ namespace Brimerel.Xcalibur.Tests
             Assert.NotSame(source.GroupParametersDictionary["g1"], same.GroupParametersDictionary["g1"]);
         }
 
-        // M2
         [Fact]
         public void Injection_CopiesFromInjectionAndFromSample()
         {
@@ -131,7 +129,6 @@ namespace Brimerel.Xcalibur.Tests
             Injection.DeleteErrorDetails(new Injection());
         }
 
-        // M3
         [Fact]
         public void Experiment_ToStringAndPath()
         {
@@ -148,7 +145,6 @@ namespace Brimerel.Xcalibur.Tests
             Assert.Contains("\"ExperimentPath\":\"TempSequence\"", JsonConvert.SerializeObject(new Experiment()));
         }
 
-        // M4
         [Fact]
         public void OtherSubmitSequenceData_RoundTrips()
         {
@@ -173,7 +169,6 @@ namespace Brimerel.Xcalibur.Tests
             Assert.Throws<ArgumentNullException>(() => new OtherSubmitSequenceData(" "));
         }
 
-        // M5
         [Fact]
         public void CapabilityDataIndexer_GetsAndSetsByName_AndRefusesUnknownNames()
         {
@@ -198,7 +193,6 @@ namespace Brimerel.Xcalibur.Tests
             }
         }
 
-        // M6
         [Fact]
         public void GhCardStatus_ResetsAndRequestsOptimization()
         {
@@ -261,7 +255,6 @@ namespace Brimerel.Xcalibur.Tests
             Assert.Equal("SN", copy.SerialNo);
         }
 
-        // M7
         private static ModeSelection NewModeSelection(string lcModel = "Vanq Neo")
         {
             var lc = new LcModuleInfo { LcModel = lcModel, FlowRegime = "NanoCap", LcType = "Tandem", InjectionWorkflow = "PreconcentrationHeated", ModelName = "LC" };
@@ -333,7 +326,6 @@ namespace Brimerel.Xcalibur.Tests
             Assert.True(lengthCopy.IsDefaultFileTempered);
         }
 
-        // M8
         private class CountingHeader : JobItemHeader
         {
             public int Disposals;
@@ -381,7 +373,6 @@ namespace Brimerel.Xcalibur.Tests
             Assert.Null(new DefaultWorkItem().WorkItemType);
         }
 
-        // M9
         private class TestAction : ActionBase
         {
             public Action<CancellationTrigger> Body;
@@ -434,7 +425,6 @@ namespace Brimerel.Xcalibur.Tests
             Assert.Equal("User raised exception", error.Message);
         }
 
-        // M10
         [Fact]
         public void GroupSubmitFailure_MessageListsTheIdentifiers()
         {
@@ -463,7 +453,6 @@ namespace Brimerel.Xcalibur.Tests
             Assert.False(ErrorMessageContainer.ErrorMessageDictionary.ContainsKey(ErrorMessageContainer.XcalServiceAccessError));
         }
 
-        // M11
         [Fact]
         public void RunStatus_UpdatesOnlyFromTheSameJob()
         {
@@ -506,7 +495,6 @@ namespace Brimerel.Xcalibur.Tests
             Assert.Equal(new[] { "c" }, args.FailedDeviceNames);
         }
 
-        // M12
         private static InstrumentMethodMetadata Metadata(string name, double duration = 30) =>
             new InstrumentMethodMetadata(assetId: "a1", templateMethodName: name, methodDurationTime: duration, deleted: true);
 
@@ -544,7 +532,6 @@ namespace Brimerel.Xcalibur.Tests
             Assert.Throws<ArgumentNullException>(() => new GhMatchedMethodTemplate(null, Metadata("ms")));
         }
 
-        // M13
         [Fact]
         public void AcquisitionSettingsAndAuditData_CopyAndJson()
         {
@@ -589,7 +576,6 @@ namespace Brimerel.Xcalibur.Tests
             Assert.Equal(20, SampleInformationModel.CopyUserText(Array.Empty<string>()).Length);
         }
 
-        // M14
         private class CountingObject : DisposableObject
         {
             public int Disposals;

@@ -10,7 +10,6 @@ using Xunit;
 
 namespace Brimerel.Xcalibur.Tests
 {
-    // C11
     [Collection("StandIn")]
     public sealed class NamedPipeClientTests : System.IDisposable
     {

@@ -42,7 +42,6 @@ namespace Brimerel.Xcalibur.Tests
         }
     }
 
-    // C10
     [Collection("StandIn")]
     public class NotificationTests : IClassFixture<HubFixture>
     {

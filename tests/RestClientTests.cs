@@ -11,7 +11,6 @@ using Xunit;
 
 namespace Brimerel.Xcalibur.Tests
 {
-    // U1
     [Collection("StandIn")]
     public sealed class RestClientTests : IDisposable
     {

@@ -36,7 +36,6 @@ namespace Brimerel.Xcalibur.Tests
         private Task<string> Submit(params string[] injectionNames) =>
             _client.RunWorkflow("AcquireXWorkflow", ModelTests.NewExperiment(injectionNames));
 
-        // C1
         [Fact]
         public async Task Open_ConnectsRestAndHub_AndDisposeClosesTheHub()
         {
@@ -70,7 +69,6 @@ namespace Brimerel.Xcalibur.Tests
             }
         }
 
-        // C2
         [Fact]
         public async Task Jobs_AreSubmittedListedAndControlled()
         {
@@ -93,7 +91,6 @@ namespace Brimerel.Xcalibur.Tests
             Assert.False(await _client.Delete(first));
         }
 
-        // C3
         [Fact]
         public async Task Experiments_AreReadBackWithTheirRunState()
         {
@@ -124,7 +121,6 @@ namespace Brimerel.Xcalibur.Tests
             await Assert.ThrowsAsync<XcsWebClientException>(() => _client.GetExperimentByJobId("unknown"));
         }
 
-        // C4
         [Fact]
         public async Task AcquisitionService_IsPausedResumedStoppedAndStarted()
         {
@@ -139,7 +135,6 @@ namespace Brimerel.Xcalibur.Tests
             Assert.False(await _client.IsPausedExperimentAcqService());
         }
 
-        // C5
         [Fact]
         public async Task GhCards_StatusAndConfiguration()
         {
@@ -153,7 +148,6 @@ namespace Brimerel.Xcalibur.Tests
             Assert.Equal("DirectInjection", (await _client.GatesheadConfigurationResponse(10000)).AsModuleInfo.InjectionWorkflow);
         }
 
-        // C6
         [Fact]
         public async Task Methods_AreValidatedAndCardsEquilibrated()
         {
@@ -174,7 +168,6 @@ namespace Brimerel.Xcalibur.Tests
             Assert.False(await _client.StopEquilibration(GhCardConstants.LeftGhCardId));
         }
 
-        // C7
         [Fact]
         public async Task SystemMonitor_DevicesAndSystem()
         {
@@ -192,7 +185,6 @@ namespace Brimerel.Xcalibur.Tests
             Assert.Equal(HttpStatusCode.NotFound, ex.StatusCode);
         }
 
-        // C8
         [Fact]
         public async Task SequenceQueue_IsReadAndTrimmed()
         {
@@ -214,7 +206,6 @@ namespace Brimerel.Xcalibur.Tests
             Assert.Empty(await _client.GetSequenceQueue());
         }
 
-        // C9
         private static Dictionary<string, GhMatchedMethodTemplate> Pairs() => new Dictionary<string, GhMatchedMethodTemplate>
         {
             { GhCardConstants.LeftGhCardId, new GhMatchedMethodTemplate(new InstrumentMethodMetadata(templateMethodName: "lc"), new InstrumentMethodMetadata(templateMethodName: "ms")) },
