@@ -21,7 +21,9 @@ namespace Brimerel.Xcalibur.Common.Models.Extensions
         public static SequenceExtensionInfo GetExtensionInfo(this ISequenceInfo sequenceInfo)
         {
             // A null UserPrivateLabel or one with 14 or fewer entries gives null, like a blank slot.
-            var extensionInfoJson = sequenceInfo?.UserPrivateLabel?.Length > SequenceUserLabelInfo.IndexToCapabilities ? sequenceInfo.UserPrivateLabel[SequenceUserLabelInfo.IndexToCapabilities] : null;
+            var extensionInfoJson = sequenceInfo?.UserPrivateLabel?.Length > SequenceUserLabelInfo.IndexToCapabilities
+                ? sequenceInfo.UserPrivateLabel[SequenceUserLabelInfo.IndexToCapabilities]
+                : null;
             return string.IsNullOrWhiteSpace(extensionInfoJson)
                 ? null
                 : JsonTypeNameSerializer.Deserialize<SequenceExtensionInfo>(extensionInfoJson);
